@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Windows.Controls;
-using Microsoft.Phone.Controls;
 using Microsoft.Phone.Info;
 using Microsoft.Phone.Shell;
 using Xunit;
