@@ -38,12 +38,12 @@ namespace 本机信息
         
         private void OnaboutButtonClick(object sender, EventArgs e)
         {
-            MessagePrompt ms = new MessagePrompt
+            MessagePrompt prompt = new MessagePrompt
             {
                 Title = "关于",
                 Message="够用就好 ^_^"
             };
-            ms.Show();
+            prompt.Show();
         }
     }
 }
